@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Drawing;
+using GMap.NET.WindowsForms;
 using System.Windows.Forms;
 using MyMap;
 using Xunit;
@@ -27,6 +30,26 @@ namespace Tests
         public static T Get<T>(this Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Raises the control's own OnMouseDown, OnMouseMove, ... at a pixel.</summary>
+        public static void Mouse(this Control control, string what, int x, int y, int delta = 0)
+        {
+            typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, delta) });
+        }
+
+        /// <summary>A left click on the middle of the marker's image.</summary>
+        public static void ClickMarker(this GMapControl map, GMapMarker marker)
+        {
+            Point p = new Point(marker.LocalPosition.X + map.Width / 2 + 8, marker.LocalPosition.Y + map.Height / 2 + 8);
+            foreach (string what in new[] { "Down", "Up", "Click" }) map.Mouse(what, p.X, p.Y);
+        }
+
+        public static string[] Rows(this Form form)
+        {
+            return form.Get<ListView>("listView1").Items.Cast<ListViewItem>()
+                .Select(i => string.Join(";", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToArray();
         }
 
         /// <summary>Runs the action, closing each message box it shows; returns how many there were.</summary>

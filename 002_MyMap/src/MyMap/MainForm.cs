@@ -285,15 +285,6 @@ namespace MyMap
                         break;
                     }
                 }
-                foreach (ListViewItem itemList in listView1.Items)
-                {
-                    if (itemList.SubItems[0].Text.Equals(item.ToolTipText))
-                    {
-                        listView1.SelectedItems.Clear();
-                        listView1.Items.Remove(itemList);
-                        break;
-                    }
-                }
                 // Torna al comando normale
                 cancellaPunto = false;
                 buttonCancellaPunto.BackColor = Color.Transparent;
