@@ -150,8 +150,9 @@ namespace MyMap
         {
             // Salva la preferenza
             salvaImmagine = true;
-            // salvaImmagine must be set before the exit below. Application.Exit raises FormClosed,
-            // and salvaInfoSuIni writes the [Immagine] section only when this flag is true.
+            // salvaImmagine must be set before the close below. Close raises FormClosed (Mono's
+            // Application.Exit does not), and salvaInfoSuIni writes the [Immagine] section only
+            // when this flag is true.
             if (pBGISImage.Visible)
             {
                 // Salva immagine gis su file
@@ -162,7 +163,7 @@ namespace MyMap
                     // the control, not in the image.
                     g.DrawImage(pBGISImage.Image, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
                 }
-                bitmap.Save(Path.GetDirectoryName(Dati.nomeFile) + "\\image.BMP", ImageFormat.Bmp);
+                bitmap.Save(Path.Combine(Path.GetDirectoryName(Dati.nomeFile), "image.BMP"), ImageFormat.Bmp);
             }
             else
             {
@@ -178,11 +179,11 @@ namespace MyMap
                 {
                     g.DrawImage(gMap.ToImage(), new Rectangle(0, 0, bitmap.Width, bitmap.Height));
                 }
-                bitmap.Save(Path.GetDirectoryName(Dati.nomeFile) + "\\image.BMP", ImageFormat.Bmp);
+                bitmap.Save(Path.Combine(Path.GetDirectoryName(Dati.nomeFile), "image.BMP"), ImageFormat.Bmp);
                 gMap.Dispose();
             }
             // Chiude
-            System.Windows.Forms.Application.Exit();
+            Close();
             // Ends the process even if threads are still running after Application.Exit.
             Environment.Exit(0);
         }
