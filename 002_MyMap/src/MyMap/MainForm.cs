@@ -617,7 +617,7 @@ namespace MyMap
                 // 45.01. The values are joined by commas, which only works because gMap_Load
                 // forced "." as the decimal separator.
                 string newURL =
-                    @"https://wms.cartografia.agenziaentrate.gov.it/inspire/wms/ows01.php?SERVICE=WMS&VERSION=1.3.0&REQUEST=GetMap&BBOX=" +
+                    Settings.Default.WmsUrl + "?SERVICE=WMS&VERSION=1.3.0&REQUEST=GetMap&BBOX=" +
                     gMap.ViewArea.LocationRightBottom.Lat + "," +
                     gMap.ViewArea.LocationTopLeft.Lng + "," +
                     (gMap.Position.Lat + (gMap.ViewArea.HeightLat / 2)).ToString() + "," +
@@ -626,11 +626,10 @@ namespace MyMap
                     "&HEIGHT=" + pBGISImage.Height +
                     "&LAYERS=CP.CadastralZoning,strade,acque,CP.CadastralParcel,fabbricati,vestizioni&STYLES=default&FORMAT=image/png&DPI=96&MAP_RESOLUTION=96&FORMAT_OPTIONS=dpi:96&TRANSPARENT=TRUE";
                 // A download happens only when the view or size has changed. Otherwise the last
-                // image is shown again. If the request throws, url already holds the new address,
-                // so a retry with the same view skips the download.
+                // image is shown again. url takes the new address only once the image has loaded,
+                // so after a failed request a retry with the same view downloads again.
                 if (!url.Equals(newURL))
                 {
-                    url = newURL;
                     // Visualizza la barra di progresso
                     progressBar.Visible = true;
                     progressBar.MaxValue = 100;
@@ -649,7 +648,7 @@ namespace MyMap
                     };
                     timer.Start();
 
-                    WebRequest request = WebRequest.Create(url);
+                    WebRequest request = WebRequest.Create(newURL);
                     Cursor.Current = Cursors.WaitCursor;
 
                     using (var response = request.GetResponse())
@@ -657,6 +656,7 @@ namespace MyMap
                         using (var str = response.GetResponseStream())
                         {
                             pBGISImage.Image = Image.FromStream(str);
+                            url = newURL;
 
                             Cursor.Current = Cursors.Default;
                             // Barra di progresso

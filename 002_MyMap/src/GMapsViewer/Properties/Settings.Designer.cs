@@ -14,5 +14,14 @@ namespace GMapsViewer.Properties {
         }
 
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://wms.cartografia.agenziaentrate.gov.it/inspire/wms/ows01.php")]
+        public string WmsUrl {
+            get {
+                return ((string)(this["WmsUrl"]));
+            }
+        }
     }
 }
