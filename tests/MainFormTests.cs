@@ -12,6 +12,9 @@ namespace Tests
 {
     public class MainFormTests
     {
+        // The point marker's colour; a marker stands at the centre after Start with one point or Add.
+        static readonly int MarkerRed = Color.FromArgb(200, 0, 0).ToArgb();
+
         [Fact]
         public void StartImportsThePointsAndCentresOnThem()
         {
@@ -97,7 +100,7 @@ namespace Tests
             form.Get<Button>("buttonAddPoint").PerformClick();
             Assert.Equal("1", form.Rows().Single().Split(';')[0]);
             Assert.Equal("1", map.Overlays.Single().Markers.Single().ToolTipText);
-            Assert.Equal(Color.FromArgb(200, 0, 0), ((Bitmap)map.ToImage()).GetPixel(map.Width / 2 + 3, map.Height / 2 - 8));
+            Assert.Equal(MarkerRed, map.Pixel(3, -8));
             form.Close();
         }
 
@@ -125,13 +128,13 @@ namespace Tests
             GMapControl map = form.Get<GMapControl>("gMap");
             Button show = form.Get<Button>("buttonShowPoints");
             show.PerformClick();
-            Assert.Equal(map.EmptyTileColor.ToArgb(), ((Bitmap)map.ToImage()).GetPixel(map.Width / 2 + 3, map.Height / 2 - 8).ToArgb());
+            Assert.Equal(map.EmptyTileColor.ToArgb(), map.Pixel(3, -8));
             // A hidden marker takes no click.
             form.Get<Button>("buttonCancellaPunto").PerformClick();
             map.ClickMarker(map.Overlays[0].Markers[0]);
             Assert.Single(form.Rows());
             show.PerformClick();
-            Assert.Equal(Color.FromArgb(200, 0, 0), ((Bitmap)map.ToImage()).GetPixel(map.Width / 2 + 3, map.Height / 2 - 8));
+            Assert.Equal(MarkerRed, map.Pixel(3, -8));
             form.Close();
         }
 
@@ -144,10 +147,10 @@ namespace Tests
             cross.PerformClick();
             Assert.False(map.ShowCenter);
             Assert.Same(form.Get<PictureBox>("pictureBoxUncheckedBox").Image, cross.Image);
-            Assert.NotEqual(Color.Red.ToArgb(), ((Bitmap)map.ToImage()).GetPixel(map.Width / 2 + 5, map.Height / 2).ToArgb());
+            Assert.NotEqual(Color.Red.ToArgb(), map.Pixel(5, 0));
             cross.PerformClick();
             Assert.Same(form.Get<PictureBox>("pictureBoxCheckedBox").Image, cross.Image);
-            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)map.ToImage()).GetPixel(map.Width / 2 + 5, map.Height / 2).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), map.Pixel(5, 0));
             form.Close();
         }
 

@@ -46,6 +46,12 @@ namespace Tests
             foreach (string what in new[] { "Down", "Up", "Click" }) map.Mouse(what, p.X, p.Y);
         }
 
+        /// <summary>The colour of the map's own image at an offset from its centre.</summary>
+        public static int Pixel(this GMapControl map, int dx, int dy)
+        {
+            using (Bitmap image = (Bitmap)map.ToImage()) return image.GetPixel(map.Width / 2 + dx, map.Height / 2 + dy).ToArgb();
+        }
+
         public static string[] Rows(this Form form)
         {
             return form.Get<ListView>("listView1").Items.Cast<ListViewItem>()

@@ -205,8 +205,7 @@ namespace GMap.NET.WindowsForms
             g.Clear(EmptyTileColor);
             int cx = Width / 2, cy = Height / 2;
             if (MarkersEnabled)
-                foreach (GMapMarker m in Overlays.SelectMany(o => o.Markers))
-                    g.DrawImage(m.Image, m.LocalPosition.X + cx, m.LocalPosition.Y + cy, m.Image.Width, m.Image.Height);
+                foreach (GMapMarker m in Overlays.SelectMany(o => o.Markers)) g.DrawImage(m.Image, ImageArea(m));
             if (ShowCenter)
             {
                 g.DrawLine(Pens.Red, cx - 10, cy, cx + 10, cy);
@@ -219,20 +218,25 @@ namespace GMap.NET.WindowsForms
             }
             if (MarkersEnabled && !string.IsNullOrEmpty(hovered?.ToolTipText))
             {
-                Point p = hovered.LocalPosition;
+                Rectangle area = ImageArea(hovered);
                 SizeF size = g.MeasureString(hovered.ToolTipText, Font);
-                RectangleF box = new RectangleF(p.X + cx + hovered.Image.Width + 2, p.Y + cy, size.Width + 4, size.Height + 2);
+                RectangleF box = new RectangleF(area.Right + 2, area.Top, size.Width + 4, size.Height + 2);
                 g.FillRectangle(Brushes.LightYellow, box);
                 g.DrawRectangle(Pens.Black, box.X, box.Y, box.Width, box.Height);
                 g.DrawString(hovered.ToolTipText, Font, Brushes.Black, box.X + 2, box.Y + 1);
             }
         }
 
+        /// <summary>Where the marker's image stands on the control.</summary>
+        private Rectangle ImageArea(GMapMarker m)
+        {
+            Point p = m.LocalPosition;
+            return new Rectangle(p.X + Width / 2, p.Y + Height / 2, m.Image.Width, m.Image.Height);
+        }
+
         private GMapMarker MarkerAt(Point p)
         {
-            if (!MarkersEnabled) return null;
-            return Overlays.SelectMany(o => o.Markers).LastOrDefault(m =>
-                new Rectangle(m.LocalPosition.X + Width / 2, m.LocalPosition.Y + Height / 2, m.Image.Width, m.Image.Height).Contains(p));
+            return MarkersEnabled ? Overlays.SelectMany(o => o.Markers).LastOrDefault(m => ImageArea(m).Contains(p)) : null;
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
