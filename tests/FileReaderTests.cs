@@ -11,7 +11,7 @@ namespace Tests
         [Fact]
         public void CopiesEveryLineInOrderIntoTmpDat()
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string dir = Ui.NewFolder();
             string[] lines = { "primo", "", "secondo;1,5", "  terzo  " };
             File.WriteAllLines(Path.Combine(dir, "in.txt"), lines);
             string old = Environment.CurrentDirectory;

@@ -45,9 +45,7 @@ namespace Tests
         [Fact]
         public void SaveImageWritesTheMapAndItsCornersThenEnds()
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-            string csv = Path.Combine(dir, "punti.csv");
-            File.WriteAllLines(csv, new[] { "A;45.1;9.2;1" });
+            string csv = Ui.WriteCsv("A;45.1;9.2;1"), dir = Path.GetDirectoryName(csv);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tests.exe");
             using (Process run = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" \"{csv}\"") { UseShellExecute = false, RedirectStandardError = true }))
             {

@@ -16,11 +16,22 @@ namespace Tests
     /// <summary>Starts MainForm as Program does and finds its controls by name.</summary>
     static class Ui
     {
+        public static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        }
+
+        /// <summary>A CSV of points in a new folder of its own; returns its path.</summary>
+        public static string WriteCsv(params string[] csvLines)
+        {
+            string csv = Path.Combine(NewFolder(), "punti.csv");
+            File.WriteAllLines(csv, csvLines);
+            return csv;
+        }
+
         public static MainForm Start(params string[] csvLines)
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-            Dati.nomeFile = Path.Combine(dir, "punti.csv");
-            File.WriteAllLines(Dati.nomeFile, csvLines);
+            Dati.nomeFile = WriteCsv(csvLines);
             MainForm form = new MainForm();
             form.Show();
             Application.DoEvents();
@@ -42,8 +53,8 @@ namespace Tests
         /// <summary>A left click on the middle of the marker's image.</summary>
         public static void ClickMarker(this GMapControl map, GMapMarker marker)
         {
-            Point p = new Point(marker.LocalPosition.X + map.Width / 2 + 8, marker.LocalPosition.Y + map.Height / 2 + 8);
-            foreach (string what in new[] { "Down", "Up", "Click" }) map.Mouse(what, p.X, p.Y);
+            Point p = marker.LocalPosition;
+            foreach (string what in new[] { "Down", "Up", "Click" }) map.Mouse(what, p.X + map.Width / 2 + 8, p.Y + map.Height / 2 + 8);
         }
 
         /// <summary>The colour of the map's own image at an offset from its centre.</summary>

@@ -137,7 +137,9 @@ namespace GMap.NET.WindowsForms
             }
         }
 
-        private double WorldSize => 256 * Math.Pow(2, zoom);
+        private double WorldSize => WorldSizeAt(zoom);
+
+        private static double WorldSizeAt(double zoom) => 256 * Math.Pow(2, zoom);
 
         /// <summary>Web Mercator: the world as a unit square, x east and y south from the top-left corner.</summary>
         private static void ToWorld(PointLatLng p, out double x, out double y)
@@ -180,7 +182,7 @@ namespace GMap.NET.WindowsForms
             if (overlay.Markers.Count > 1)
             {
                 int z = MaxZoom;
-                while (z > MinZoom && ((maxX - minX) * 256 * Math.Pow(2, z) > Width || (maxY - minY) * 256 * Math.Pow(2, z) > Height)) z--;
+                while (z > MinZoom && ((maxX - minX) * WorldSizeAt(z) > Width || (maxY - minY) * WorldSizeAt(z) > Height)) z--;
                 Zoom = z;
             }
             Position = FromWorld((minX + maxX) / 2, (minY + maxY) / 2);
