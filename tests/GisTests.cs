@@ -2,11 +2,13 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using GMap.NET.WindowsForms;
 using MyMap;
+using XanderUI;
 using Xunit;
 
 namespace Tests
@@ -26,8 +28,18 @@ namespace Tests
             ComboBox combo = form.Get<ComboBox>("cBMapProvider");
             Button button = form.Get<Button>("buttonGIS");
 
-            // With the server stopped the click fails; a second click on the same view downloads again.
-            Assert.ThrowsAny<Exception>(() => button.PerformClick());
+            // A server that fails after 2.5 s: the click shows the error and leaves the map off and the bar hidden, never
+            // pushed past its end. A second click on the same view downloads again.
+            using (HttpListener failing = new HttpListener())
+            {
+                failing.Prefixes.Add("http://127.0.0.1:8642/");
+                failing.Start();
+                failing.BeginGetContext(r => { HttpListenerContext c = failing.EndGetContext(r); Thread.Sleep(2500); c.Response.StatusCode = 503; c.Response.Close(); }, null);
+                Assert.Equal(1, Ui.ClosingMessages(() => button.PerformClick()));
+            }
+            XUIFlatProgressBar bar = form.Get<XUIFlatProgressBar>("progressBar");
+            Assert.False(bar.Visible);
+            Assert.InRange(bar.Value, 1, bar.MaxValue);
             Assert.False(gis.Visible);
             using (Process server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WmsServer.exe") + "\" 8642") { UseShellExecute = false }))
             {

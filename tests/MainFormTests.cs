@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GMap.NET;
 using GMap.NET.MapProviders;
@@ -27,6 +28,13 @@ namespace Tests
             Assert.Equal(9.225, map.Position.Lng, 3);
             // The largest zoom at which the three points fit: one level more and they don't.
             Assert.True(map.ViewArea.WidthLng >= 0.05 && map.ViewArea.WidthLng < 0.1);
+
+            // The open-file button (hidden, so clicked through OnClick) shows the file dialog; cancelling it keeps the
+            // window and its points.
+            MethodInfo onClick = typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(1, Ui.ClosingMessages(() => onClick.Invoke(form.Get<Button>("buttonOpenFolder"), new object[] { EventArgs.Empty })));
+            Assert.True(form.Visible);
+            Assert.Equal(3, form.Rows().Length);
             form.Close();
         }
 

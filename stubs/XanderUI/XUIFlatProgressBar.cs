@@ -29,8 +29,7 @@ namespace XanderUI
             set
             {
                 this.value = value;
-                // A timer thread may set Value while the UI thread is busy: the repaint is posted to it.
-                if (IsHandleCreated) BeginInvoke((Action)Invalidate);
+                Invalidate();
             }
         }
 

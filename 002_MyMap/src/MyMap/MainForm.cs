@@ -230,10 +230,12 @@ namespace MyMap
         /// <param name="e"></param>
         private void aggiungiPunto(object sender, EventArgs e)
         {
-            // Aggiunge il punto
+            // Aggiunge il punto. Its number skips the names already in the list: after a delete, Count + 1 may be one.
+            int numero = listView1.Items.Count + 1;
+            while (listView1.Items.Cast<ListViewItem>().Any(r => r.Text == numero.ToString())) numero++;
             GMapMarker marker = new GMarkerGoogle(new PointLatLng(gMap.Position.Lat, gMap.Position.Lng), bmpMarker)
             {
-                ToolTipText = (listView1.Items.Count + 1).ToString() ?? ""
+                ToolTipText = numero.ToString() ?? ""
             };
             markers.Markers.Add(marker);
             // This puts the overlay back after cancellaTutto has cleared all overlays, so new
@@ -356,7 +358,8 @@ namespace MyMap
             // Imposta la felgata punti UTM
             bool puntiUTM = false;
 
-            if (!Debugger.IsAttached)
+            // Only at start (points not yet made): buttonOpenFolder clears the name to open the file dialog.
+            if (!Debugger.IsAttached && points == null)
                 if (string.IsNullOrEmpty(Dati.nomeFile))
                 {
                     Application.Exit();
@@ -385,8 +388,7 @@ namespace MyMap
                 }
 
                 string ext = Path.GetExtension(Dati.nomeFile);
-                // The comparison is case-sensitive, so a file ending in ".CSV" is not loaded.
-                if (!ext.Equals(".csv"))
+                if (!ext.Equals(".csv", StringComparison.OrdinalIgnoreCase))
                 {
                     return;
                 }
@@ -635,35 +637,48 @@ namespace MyMap
                     progressBar.MaxValue = 100;
                     progressBar.Value = 1;
                     int i = 0;
+                    // Elapsed runs on the UI thread, which owns the bar, once GetResponse no longer blocks it.
                     System.Timers.Timer timer = new System.Timers.Timer
                     {
-                        Interval = 10
+                        Interval = 10,
+                        SynchronizingObject = this
                     };
                     timer.Elapsed += delegate (object s, System.Timers.ElapsedEventArgs e1)
                     {
-                        // The timer advances the bar for up to 200 ticks of 10 ms, about 2 s,
-                        // while GetResponse blocks the UI thread.
+                        // The timer advances the bar for up to 200 ticks of 10 ms, about 2 s, and
+                        // never past MaxValue.
                         if (++i > 200) timer.Stop();
-                        progressBar.Value++;
+                        if (progressBar.Value < progressBar.MaxValue) progressBar.Value++;
                     };
                     timer.Start();
 
                     WebRequest request = WebRequest.Create(newURL);
                     Cursor.Current = Cursors.WaitCursor;
 
-                    using (var response = request.GetResponse())
+                    try
                     {
-                        using (var str = response.GetResponseStream())
+                        using (var response = request.GetResponse())
                         {
-                            pBGISImage.Image = Image.FromStream(str);
-                            url = newURL;
+                            using (var str = response.GetResponseStream())
+                            {
+                                pBGISImage.Image = Image.FromStream(str);
+                                url = newURL;
 
-                            Cursor.Current = Cursors.Default;
-                            // Barra di progresso
-                            progressBar.Value = progressBar.MaxValue;
-                            progressBar.Visible = false;
-                            timer.Stop();
+                                Cursor.Current = Cursors.Default;
+                                // Barra di progresso
+                                progressBar.Value = progressBar.MaxValue;
+                                progressBar.Visible = false;
+                                timer.Stop();
+                            }
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A network or server error leaves the cadastral map off.
+                        timer.Stop();
+                        progressBar.Visible = false;
+                        MessageBox.Show(ex.Message);
+                        return;
                     }
 
                     request.Abort();
@@ -716,7 +731,7 @@ namespace MyMap
                 }
 
                 string ext = Path.GetExtension(Dati.nomeFile);
-                if (!ext.Equals(".csv"))
+                if (!ext.Equals(".csv", StringComparison.OrdinalIgnoreCase))
                 {
                     return;
                 }
