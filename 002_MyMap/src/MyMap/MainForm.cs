@@ -230,12 +230,13 @@ namespace MyMap
         /// <param name="e"></param>
         private void aggiungiPunto(object sender, EventArgs e)
         {
-            // Aggiunge il punto. Its number skips the names already in the list: after a delete, Count + 1 may be one.
+            // Aggiunge il punto. Its number skips the names already in the list, as after a delete
+            // Count + 1 may already be taken.
             int numero = listView1.Items.Count + 1;
             while (listView1.Items.Cast<ListViewItem>().Any(r => r.Text == numero.ToString())) numero++;
             GMapMarker marker = new GMarkerGoogle(new PointLatLng(gMap.Position.Lat, gMap.Position.Lng), bmpMarker)
             {
-                ToolTipText = numero.ToString() ?? ""
+                ToolTipText = numero.ToString()
             };
             markers.Markers.Add(marker);
             // This puts the overlay back after cancellaTutto has cleared all overlays, so new
@@ -358,7 +359,8 @@ namespace MyMap
             // Imposta la felgata punti UTM
             bool puntiUTM = false;
 
-            // Only at start (points not yet made): buttonOpenFolder clears the name to open the file dialog.
+            // Only at start, before points is made. Later buttonOpenFolder clears the name to open
+            // the file dialog.
             if (!Debugger.IsAttached && points == null)
                 if (string.IsNullOrEmpty(Dati.nomeFile))
                 {
@@ -637,7 +639,8 @@ namespace MyMap
                     progressBar.MaxValue = 100;
                     progressBar.Value = 1;
                     int i = 0;
-                    // Elapsed runs on the UI thread, which owns the bar, once GetResponse no longer blocks it.
+                    // Elapsed runs on the UI thread, which owns the bar, once GetResponse no longer
+                    // blocks it.
                     System.Timers.Timer timer = new System.Timers.Timer
                     {
                         Interval = 10,
